@@ -29,6 +29,7 @@ namespace WinMob1
             /// <summary>
             /// revision queue built from the deck
             /// </summary>
+            [XmlIgnore]
             public List<DataField> queue;
             #endregion deckFile
 
@@ -192,6 +193,8 @@ namespace WinMob1
                   try
                   {                                                                                 
                         TextWriter tr = new StreamWriter(fStream, Encoding.Unicode);
+                        // SRS lines end in CR LF on every platform, as OpenExisting's signature expects.
+                        tr.NewLine = "\r\n";
                         tr.WriteLine("SRS");
                         tr.WriteLine(currentRepetitionID.ToString());
                         foreach (DataField dataRow in deck)
@@ -322,8 +325,9 @@ namespace WinMob1
                               tmpFile = _ReadXML(fInput);
                               tmpFile.fStream = fInput;
                         }
-                        // If neither header matches, this returns null and the stream is left
-                        // open.
+                        // If neither header matches, the file is closed and this returns null.
+                        else
+                              fInput.Close();
                         return tmpFile;
                   }
                   catch (Exception ex)

@@ -325,8 +325,8 @@ namespace WinMob1
                               tmpFile = _ReadXML(fInput);
                               tmpFile.fStream = fInput;
                         }
-                        // If neither header matches, the file is closed and this returns null.
                         else
+                              // If neither header matches, the file is closed and this returns null.
                               fInput.Close();
                         return tmpFile;
                   }

@@ -250,6 +250,9 @@ namespace WinMob1
             public void Save(FileType type, FileStream f)
             {
                   fType = type;
+                  // A stream still held from before, such as the old file of a save as, is let go.
+                  if (fStream != null && fStream != f)
+                        fStream.Close();
                   fStream = f;
                   string s = fStream.Name;
                   // The stream is reopened with FileMode.Create on the same path, which truncates
@@ -301,10 +304,11 @@ namespace WinMob1
             /// <returns></returns>
             public static SRSQuestionsClass OpenExisting(string fName)
             {
+                  FileStream fInput = null;
                   try
                   {
                         SRSQuestionsClass tmpFile = null;
-                        FileStream fInput = new FileStream(fName, FileMode.Open);
+                        fInput = new FileStream(fName, FileMode.Open);
                         byte[] header = new byte[12];
                         // Each signature is a UTF-16 little-endian byte order mark followed by the
                         // first characters written by the matching saver.
@@ -332,6 +336,9 @@ namespace WinMob1
                   }
                   catch (Exception ex)
                   {
+                        // A file that fails to read is closed, as a refused one is.
+                        if (fInput != null)
+                              fInput.Close();
                         throw ex;
                   }
             }

@@ -72,11 +72,11 @@ namespace WinMob1
             {
                   if (queue == null || queue.Count == 0)
                         return null;
-                  DataField returnVar;
+                  DataField question;
                   // The queue is sorted by urgency, so the front item is the most urgent one.
-                  returnVar = queue.First();
+                  question = queue.First();
                   queue.RemoveAt(0);
-                  return returnVar;
+                  return question;
             }
             /// <summary>
             /// Builds the revision queue by comparing the current CRI with the LCI and the question interval
@@ -192,18 +192,18 @@ namespace WinMob1
             {
                   try
                   {                                                                                 
-                        TextWriter tr = new StreamWriter(fStream, Encoding.Unicode);
+                        TextWriter tw = new StreamWriter(fStream, Encoding.Unicode);
                         // SRS lines end in CR LF on every platform, as OpenExisting's signature expects.
-                        tr.NewLine = "\r\n";
-                        tr.WriteLine("SRS");
-                        tr.WriteLine(currentRepetitionID.ToString());
+                        tw.NewLine = "\r\n";
+                        tw.WriteLine("SRS");
+                        tw.WriteLine(currentRepetitionID.ToString());
                         foreach (DataField dataRow in deck)
                         {
-                              tr.Write(dataRow.Question + (char)30 + dataRow.Answer + (char)30 + dataRow.Notes + (char)30 + dataRow.interval.ToString() + (char)30 + dataRow.lastChecked.ToString() + (char)30 + dataRow.eFactor.ToString(System.Globalization.CultureInfo.GetCultureInfo("de-DE").NumberFormat) + (char)29);
+                              tw.Write(dataRow.Question + (char)30 + dataRow.Answer + (char)30 + dataRow.Notes + (char)30 + dataRow.interval.ToString() + (char)30 + dataRow.lastChecked.ToString() + (char)30 + dataRow.eFactor.ToString(System.Globalization.CultureInfo.GetCultureInfo("de-DE").NumberFormat) + (char)29);
                         }
                         // The writer is flushed but not closed, so the stream stays owned by this
                         // object until CloseFileStream is called.
-                        tr.Flush();
+                        tw.Flush();
                   }
                   catch (Exception ex)
                   {
@@ -216,12 +216,12 @@ namespace WinMob1
                   try
                   {
                         TextReader tr = new StreamReader(fStream);
-                        XmlSerializer root = new XmlSerializer(typeof(SRSQuestionsClass));
-                        SRSQuestionsClass fInput = (SRSQuestionsClass)root.Deserialize(tr);
+                        XmlSerializer serializer = new XmlSerializer(typeof(SRSQuestionsClass));
+                        SRSQuestionsClass loaded = (SRSQuestionsClass)serializer.Deserialize(tr);
                         // The loaded object remembers its XML origin, so a plain Save() writes XML
                         // back.
-                        fInput.fType = FileType.XML;
-                        return fInput;
+                        loaded.fType = FileType.XML;
+                        return loaded;
                   }
                   catch (Exception ex)
                   {
@@ -232,9 +232,9 @@ namespace WinMob1
             {
                   try
                   {
-                        TextWriter tr = new StreamWriter(fStream, Encoding.Unicode);
-                        XmlSerializer root = new XmlSerializer(typeof(SRSQuestionsClass));
-                        root.Serialize(tr, this);
+                        TextWriter tw = new StreamWriter(fStream, Encoding.Unicode);
+                        XmlSerializer serializer = new XmlSerializer(typeof(SRSQuestionsClass));
+                        serializer.Serialize(tw, this);
                   }
                   catch (Exception ex)
                   {

@@ -314,7 +314,7 @@ namespace WinMob1
                         // first characters written by the matching saver.
                         byte[] sCheck = { 0xFF, 0xFE, 0x53, 0x00, 0x52, 0x00, 0x53, 0x00, 0x0D, 0x00, 0x0A, 0x00 };
                         byte[] xCheck = { 0xFF, 0xFE, 0x3C, 0x00, 0x3F, 0x00, 0x78, 0x00, 0x6D, 0x00, 0x6C, 0x00};
-                        fInput.Read(header, 0, 12);
+                        fInput.Read(header, 0, header.Length);
                         // The stream is rewound so each reader starts at the byte order mark and
                         // the first line.
                         fInput.Position = 0;
